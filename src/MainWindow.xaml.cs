@@ -6,6 +6,7 @@ using System.Windows.Controls;
 using System.Windows.Documents;
 using System.Windows.Input;
 using Hardwarereport.Classes;
+using Keyboard = Hardwarereport.Classes.Keyboard;
 
 namespace Hardwarereport;
 
