@@ -73,8 +73,9 @@ namespace Hardwarereport.Classes
             value = "";
             foreach (ManagementBaseObject mo in Abfrage(@"root\cimv2", hwclass))
             {
-                value = Convert.ToString(mo[property]);
-                return mo[property] != null;
+                object wert = mo[property];
+                value = Convert.ToString(wert);
+                return wert != null;
             }
             return false;
 
@@ -88,12 +89,21 @@ namespace Hardwarereport.Classes
         } // public static string GetCPUId()
 
         /// <summary>
-        /// The summaries (*Info1Line) and the OS class's current user are not WMI properties; every
-        /// other property of the hardware classes is named as in WMI.
+        /// The one-line summary of a hardware class, built from its other properties.
+        /// </summary>
+        private static bool Zusammenfassung(PropertyInfo eigenschaft)
+        {
+            return eigenschaft.Name.EndsWith("Info1Line");
+
+        } // private static bool Zusammenfassung(PropertyInfo eigenschaft)
+
+        /// <summary>
+        /// The summaries and the OS class's current user are not WMI properties; every other
+        /// property of the hardware classes is named as in WMI.
         /// </summary>
         private static bool AusWMI(PropertyInfo eigenschaft)
         {
-            return !eigenschaft.Name.EndsWith("Info1Line") && eigenschaft.Name != "CurrenUserName" && eigenschaft.Name != "CurrentUserLanguage";
+            return !Zusammenfassung(eigenschaft) && eigenschaft.Name != "CurrenUserName" && eigenschaft.Name != "CurrentUserLanguage";
 
         } // private static bool AusWMI(PropertyInfo eigenschaft)
 
@@ -265,7 +275,7 @@ namespace Hardwarereport.Classes
         {
             return string.Join("\r\n\r\n", geraete.Take(anzahl).Select((geraet, i) =>
                 (LanDE() ? de : en) + " " + (i + 1) + ":\r\n" +
-                string.Join("\r\n", typeof(T).GetProperties().Where(p => !p.Name.EndsWith("Info1Line")).Select(p => p.Name + ": " + p.GetValue(geraet)))));
+                string.Join("\r\n", typeof(T).GetProperties().Where(p => !Zusammenfassung(p)).Select(p => p.Name + ": " + p.GetValue(geraet)))));
 
         } // private static string Details<T>(string de, string en, int anzahl, T[] geraete)
 
