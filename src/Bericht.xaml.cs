@@ -41,52 +41,52 @@ namespace Hardwarereport
                 case "allgemein":
                 case "general":
                     // Each case reads a text stored earlier in the application properties; a
-                    // missing key makes ToString throw on null.
-                    MyGlobal = Application.Current.Properties["GlobalAllgInfos"].ToString();
+                    // report opened before the first collection has stored it is empty.
+                    MyGlobal = Convert.ToString(Application.Current.Properties["GlobalAllgInfos"]);
                     break;
                 case "cpu":
-                    MyGlobal = Application.Current.Properties["GlobalCPUInfos"].ToString();
+                    MyGlobal = Convert.ToString(Application.Current.Properties["GlobalCPUInfos"]);
                     break;
                 case "ram":
-                    MyGlobal = Application.Current.Properties["GlobalRAMInfos"].ToString();
+                    MyGlobal = Convert.ToString(Application.Current.Properties["GlobalRAMInfos"]);
                     break;
                 case "grafik":
                 case "graphics":
-                    MyGlobal = Application.Current.Properties["GlobalGrafikInfos"].ToString();
+                    MyGlobal = Convert.ToString(Application.Current.Properties["GlobalGrafikInfos"]);
                     break;
                 case "monitor":
-                    MyGlobal = Application.Current.Properties["GlobalMonitorInfos"].ToString();
+                    MyGlobal = Convert.ToString(Application.Current.Properties["GlobalMonitorInfos"]);
                     break;
                 case "hdssd":
-                    MyGlobal = Application.Current.Properties["GlobalHDSSDInfos"].ToString();
+                    MyGlobal = Convert.ToString(Application.Current.Properties["GlobalHDSSDInfos"]);
                     break;
                 case "motherboard":
-                    MyGlobal = Application.Current.Properties["GlobalMotherboardInfos"].ToString();
+                    MyGlobal = Convert.ToString(Application.Current.Properties["GlobalMotherboardInfos"]);
                     break;
                 case "laufwerke":
                 case "drives":
-                    MyGlobal = Application.Current.Properties["GlobalLaufwerkeInfos"].ToString();
+                    MyGlobal = Convert.ToString(Application.Current.Properties["GlobalLaufwerkeInfos"]);
                     break;
                 case "audio":
-                    MyGlobal = Application.Current.Properties["GlobalAudioInfos"].ToString();
+                    MyGlobal = Convert.ToString(Application.Current.Properties["GlobalAudioInfos"]);
                     break;
                 case "mouse":
                 case "maus":
-                    MyGlobal = Application.Current.Properties["GlobalMausInfos"].ToString();
+                    MyGlobal = Convert.ToString(Application.Current.Properties["GlobalMausInfos"]);
                     break;
                 case "ports":
                 case "anschluesse":
-                    MyGlobal = Application.Current.Properties["GlobalAnschluesseInfos"].ToString();
+                    MyGlobal = Convert.ToString(Application.Current.Properties["GlobalAnschluesseInfos"]);
                     break;
                 case "bios":
-                    MyGlobal = Application.Current.Properties["GlobalBiosInfos"].ToString();
+                    MyGlobal = Convert.ToString(Application.Current.Properties["GlobalBiosInfos"]);
                     break;
                 case "os":
-                    MyGlobal = Application.Current.Properties["GlobalOSInfos"].ToString();
+                    MyGlobal = Convert.ToString(Application.Current.Properties["GlobalOSInfos"]);
                     break;
                 case "sonstiges":
                 case "miscellaneous":
-                    MyGlobal = Application.Current.Properties["GlobalSonstigesInfos"].ToString();
+                    MyGlobal = Convert.ToString(Application.Current.Properties["GlobalSonstigesInfos"]);
                     break;
                 default:
                     // An unknown type still builds a report, with "?" as its only content.
@@ -137,11 +137,11 @@ namespace Hardwarereport
 
             theNumOfLines = HWClassLib.GetNumberOfLinesInTextBlock(bInhalt);
             // Fixed count of text lines per A4 page; it must fit between the content top at 170
-            // and the page number at 1000.
-            theLinesPerPage = 58;
+            // and the page number at 1000, and Verdana at size 12 takes about 14.6 per line.
+            theLinesPerPage = 56;
 
-            // Rounds up so a partial last page is still created, e.g. 130 lines at 58 per page
-            // give 3 pages (58, 58, 14). Zero lines give zero pages and an empty document.
+            // Rounds up so a partial last page is still created, e.g. 130 lines at 56 per page
+            // give 3 pages (56, 56, 18). Zero lines give zero pages and an empty document.
             theNumPages = Convert.ToInt32(Math.Ceiling(Convert.ToDouble(theNumOfLines) / Convert.ToDouble(theLinesPerPage)));
 
             TextBereichStart = new int[theNumPages];
@@ -152,8 +152,8 @@ namespace Hardwarereport
             {
                 if (hD == 0)
                 {
-                    // Line ranges are 1-based and inclusive: page 1 is lines 1 to 58, page 2 is 59
-                    // to 116.
+                    // Line ranges are 1-based and inclusive: page 1 is lines 1 to 56, page 2 is 57
+                    // to 112.
                     TextBereichStart[hD] = 1;
                     TextBereichEnde[hD] = theLinesPerPage;
                 }
@@ -165,7 +165,7 @@ namespace Hardwarereport
                 if (hD == theNumPages - 1)
                 {
                     // The last page ends at the real line count instead of a full block, e.g. 130
-                    // lines end page 3 at 130, not 174.
+                    // lines end page 3 at 130, not 168.
                     TextBereichEnde[hD] = theNumOfLines;
                 }
 
@@ -345,7 +345,7 @@ namespace Hardwarereport
             ReportPage.Children.Add(ReportHeadLine);
 
             var ReportContent = new System.Windows.Controls.TextBlock();
-            // Long lines wrap, which can push the page past its 58 planned lines because the split
+            // Long lines wrap, which can push the page past its 56 planned lines because the split
             // counts text lines, not wrapped rows.
             ReportContent.TextWrapping = TextWrapping.Wrap;
             ReportContent.Text = ReportInhalt;

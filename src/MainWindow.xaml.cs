@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Threading;
 using System.Threading.Tasks;
 using System.Windows;
 using System.Windows.Controls;
@@ -77,6 +78,10 @@ public partial class MainWindow : Window
   private string Typ = "";
   private string BTitel = "";
   private string WTitel = "";
+  /// <summary>
+  /// Lets one ShowAllgemeinInfos run at a time; a run started meanwhile waits for it.
+  /// </summary>
+  private readonly SemaphoreSlim AllgemeinLauf = new SemaphoreSlim(1);
 
   public MainWindow()
   {
@@ -139,11 +144,13 @@ public partial class MainWindow : Window
   /// async void because it is called from the constructor and from click handlers. Each section
   /// runs its WMI query on a pool thread via Task.Run and then builds text back on the UI thread
   /// after await. Each section has its own try/catch, so a failing source shows a message and the
-  /// remaining sections still run. Calling it again while a run is in progress starts a second run
-  /// that writes into the same arrays and text box.
+  /// remaining sections still run. Calling it again while a run is in progress starts the second
+  /// run once the first has finished, so the two never fill the same arrays at once.
   /// </summary>
   private async void ShowAllgemeinInfos()
   {
+    await AllgemeinLauf.WaitAsync();
+
     // Turns on the wait cursor and image; StatusInfos(false) at the end turns them off again.
     StatusInfos(true);  // Wartegel an
 
@@ -160,16 +167,25 @@ public partial class MainWindow : Window
 
     LogText("P2: Überschrift");
 
+    // The overview is built in allgemein, section by section; the text box shows it only while it
+    // still holds this run's text, so a detail view opened meanwhile is left as it is.
+    string allgemein = tbInhalt.Text = "";
+    void Anhaengen(string teil)
+    {
+      if (tbInhalt.Text == allgemein)
+      {
+        tbInhalt.Text = allgemein + teil;
+      }
+      allgemein += teil;
+    }
+
     try
     {
       string computer = "";
 
-      // Only this line assigns tbInhalt.Text; every later section appends. If this query fails or
-      // returns false, the text from the previous run stays and the new sections are appended
-      // after it.
       if (HWClassLib.GetComponent("Win32_ComputerSystemProduct", "Name", out computer))
       {
-        tbInhalt.Text = "Computer: " + computer + "\r\n\r\n";
+        Anhaengen("Computer: " + computer + "\r\n\r\n");
       }
     }
     catch (Exception ex)
@@ -185,7 +201,7 @@ public partial class MainWindow : Window
       // await, so the UI thread never sees a half-filled array.
       await Task.Run(() => HWClassLib.GetInfosAboutAllCPUs(out AnzProzessoren, Prozessor));
 
-      tbInhalt.Text += HWClassLib.GetAllgemeinCPUInfos(AnzProzessoren, Prozessor) + "\r\n";
+      Anhaengen(HWClassLib.GetAllgemeinCPUInfos(AnzProzessoren, Prozessor) + "\r\n");
     }
     catch (Exception ex)
     {
@@ -198,7 +214,7 @@ public partial class MainWindow : Window
     {
       await Task.Run(() => HWClassLib.GetInfosAboutAllRAMs(out AnzRamModule, RamModule));
 
-      tbInhalt.Text += "\r\n" + HWClassLib.GetAllgemeinRAMInfos(AnzRamModule, RamModule) + "\r\n";
+      Anhaengen("\r\n" + HWClassLib.GetAllgemeinRAMInfos(AnzRamModule, RamModule) + "\r\n");
     }
     catch (Exception ex)
     {
@@ -211,7 +227,7 @@ public partial class MainWindow : Window
     {
       await Task.Run(() => HWClassLib.GetInfosAboutAllGraphicCards(out AnzGrafikKarten, GrafikKarte));
 
-      tbInhalt.Text += "\r\n" + HWClassLib.GetAllgemeinGrafikInfos(AnzGrafikKarten, GrafikKarte) + "\r\n";
+      Anhaengen("\r\n" + HWClassLib.GetAllgemeinGrafikInfos(AnzGrafikKarten, GrafikKarte) + "\r\n");
     }
     catch (Exception ex)
     {
@@ -224,7 +240,7 @@ public partial class MainWindow : Window
     {
       await Task.Run(() => HWClassLib.GetInfosAboutAllMonitors(out AnzBildschirme, Bildschirm));
 
-      tbInhalt.Text += "\r\n" + HWClassLib.GetAllgemeinMonitorInfos(AnzBildschirme, Bildschirm) + "\r\n";
+      Anhaengen("\r\n" + HWClassLib.GetAllgemeinMonitorInfos(AnzBildschirme, Bildschirm) + "\r\n");
     }
     catch (Exception ex)
     {
@@ -237,7 +253,7 @@ public partial class MainWindow : Window
     {
       await Task.Run(() => HWClassLib.GetInfosAboutAllHDSSD(out AnzHDSSD, HDSSD));
 
-      tbInhalt.Text += "\r\n" + HWClassLib.GetAllgemeinHDSSDInfos(AnzHDSSD, HDSSD) + "\r\n";
+      Anhaengen("\r\n" + HWClassLib.GetAllgemeinHDSSDInfos(AnzHDSSD, HDSSD) + "\r\n");
     }
     catch (Exception ex)
     {
@@ -250,7 +266,7 @@ public partial class MainWindow : Window
     {
       await Task.Run(() => HWClassLib.GetInfosAboutMotherboard(Hauptplatine));
 
-      tbInhalt.Text += "\r\n" + HWClassLib.GetAllgemeinMotherboardInfos(Hauptplatine) + "\r\n";
+      Anhaengen("\r\n" + HWClassLib.GetAllgemeinMotherboardInfos(Hauptplatine) + "\r\n");
     }
     catch (Exception ex)
     {
@@ -263,7 +279,7 @@ public partial class MainWindow : Window
     {
       await Task.Run(() => HWClassLib.GetInfosAboutCDLaufwerke(out AnzCDLaufwerek, CDLaufwerk));
 
-      tbInhalt.Text += "\r\n" + HWClassLib.GetAllgemeinCDInfos(AnzCDLaufwerek, CDLaufwerk) + "\r\n";
+      Anhaengen("\r\n" + HWClassLib.GetAllgemeinCDInfos(AnzCDLaufwerek, CDLaufwerk) + "\r\n");
     }
     catch (Exception ex)
     {
@@ -276,7 +292,7 @@ public partial class MainWindow : Window
     {
       await Task.Run(() => HWClassLib.GetInfosAboutAllSoundCards(out AnzSoundkarten, Soundkarte));
 
-      tbInhalt.Text += "\r\n" + HWClassLib.GetAllgemeinSoundkartenInfos(AnzSoundkarten, Soundkarte) + "\r\n";
+      Anhaengen("\r\n" + HWClassLib.GetAllgemeinSoundkartenInfos(AnzSoundkarten, Soundkarte) + "\r\n");
     }
     catch (Exception ex)
     {
@@ -289,7 +305,7 @@ public partial class MainWindow : Window
     {
       await Task.Run(() => HWClassLib.GetInfosAboutAllNicCards(out anzNic, Netzwerkkarte));
 
-      tbInhalt.Text += "\r\n" + HWClassLib.GetAllgemeinNicInfos(anzNic, Netzwerkkarte) + "\r\n";
+      Anhaengen("\r\n" + HWClassLib.GetAllgemeinNicInfos(anzNic, Netzwerkkarte) + "\r\n");
     }
     catch (Exception ex)
     {
@@ -302,7 +318,7 @@ public partial class MainWindow : Window
     {
       await Task.Run(() => HWClassLib.GetInfosAboutAllMice(out anzMaeuse, Maus));
 
-      tbInhalt.Text += "\r\n" + HWClassLib.GetAllgemeinMouseInfos(anzMaeuse, Maus) + "\r\n";
+      Anhaengen("\r\n" + HWClassLib.GetAllgemeinMouseInfos(anzMaeuse, Maus) + "\r\n");
     }
     catch (Exception ex)
     {
@@ -315,7 +331,7 @@ public partial class MainWindow : Window
     {
       await Task.Run(() => HWClassLib.GetInfosAboutAllKeyboards(out anzTastaturen, Tastatur));
 
-      tbInhalt.Text += "\r\n" + HWClassLib.GetAllgemeinTastaturInfos(anzTastaturen, Tastatur) + "\r\n";
+      Anhaengen("\r\n" + HWClassLib.GetAllgemeinTastaturInfos(anzTastaturen, Tastatur) + "\r\n");
     }
     catch (Exception ex)
     {
@@ -328,7 +344,7 @@ public partial class MainWindow : Window
     {
       await Task.Run(() => HWClassLib.GetInfosAboutBIOS(bios));
 
-      tbInhalt.Text += "\r\n" + HWClassLib.GetAllgemeinBIOSInfos(bios) + "\r\n";
+      Anhaengen("\r\n" + HWClassLib.GetAllgemeinBIOSInfos(bios) + "\r\n");
     }
     catch (Exception ex)
     {
@@ -343,7 +359,7 @@ public partial class MainWindow : Window
 
       // The OS section shows only caption and architecture here; the full text comes from
       // GetDetailedOSInfos below.
-      tbInhalt.Text += "\r\n" + Betriebssystem.Caption + " - " + Betriebssystem.OSArchitecture + "\r\n";
+      Anhaengen("\r\n" + Betriebssystem.Caption + " - " + Betriebssystem.OSArchitecture + "\r\n");
     }
     catch (Exception ex)
     {
@@ -356,7 +372,7 @@ public partial class MainWindow : Window
     {
       await Task.Run(() => HWClassLib.GetInfosAboutAllUSBPorts(out anzUSB, usb));
 
-      tbInhalt.Text += "\r\n" + HWClassLib.GetAllgemeinUSBInfos(anzUSB, usb) + "\r\n";
+      Anhaengen("\r\n" + HWClassLib.GetAllgemeinUSBInfos(anzUSB, usb) + "\r\n");
     }
     catch (Exception ex)
     {
@@ -368,7 +384,7 @@ public partial class MainWindow : Window
     try
     {
       // Alle!!! Infos in den Applikationsspeicher speichern
-      Application.Current.Properties["GlobalAllgInfos"] = tbInhalt.Text;
+      Application.Current.Properties["GlobalAllgInfos"] = allgemein;
 
       LogText("P17a: Global");
 
@@ -455,6 +471,8 @@ public partial class MainWindow : Window
     }
 
     LogText("P20: Nach StatusInfos");
+
+    AllgemeinLauf.Release();
   }
 
   private void LogText(string Text)

@@ -179,15 +179,15 @@ Name=USB U1
         }
 
         [Fact]
-        public void ReportSplitsLinesIntoPagesOf58()
+        public void ReportSplitsLinesIntoPagesOf56()
         {
             string text = string.Join("\r\n", Enumerable.Range(1, 130).Select(i => "Zeile " + i));
 
             Assert.Equal(130, HWClassLib.GetNumberOfLinesInTextBlock(text));
-            string[] seiten = { HWClassLib.GetTextTeil(text, 1, 58), HWClassLib.GetTextTeil(text, 59, 116), HWClassLib.GetTextTeil(text, 117, 130) };
-            Assert.Equal(new[] { 58, 58, 14 }, seiten.Select(HWClassLib.GetNumberOfLinesInTextBlock));
-            Assert.StartsWith("Zeile 59\r\n", seiten[1]);
-            Assert.EndsWith("\r\nZeile 116", seiten[1]);
+            string[] seiten = { HWClassLib.GetTextTeil(text, 1, 56), HWClassLib.GetTextTeil(text, 57, 112), HWClassLib.GetTextTeil(text, 113, 130) };
+            Assert.Equal(new[] { 56, 56, 18 }, seiten.Select(HWClassLib.GetNumberOfLinesInTextBlock));
+            Assert.StartsWith("Zeile 57\r\n", seiten[1]);
+            Assert.EndsWith("\r\nZeile 112", seiten[1]);
             Assert.Equal(text, string.Join("\r\n", seiten));
             Assert.Equal(0, HWClassLib.GetNumberOfLinesInTextBlock(""));
         }
