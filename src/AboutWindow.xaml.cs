@@ -14,8 +14,8 @@ namespace Hardwarereport
             string Lan = "";
             string typ = "";
             string bTitel = "";
-            string bInhalt = "";
-            string bXML = "";
+            string wTitel = "";
+            string pCID = "";
             string version = "";
 
             // InitializeComponent must run first so the text boxes exist before TexteZeigen writes
@@ -24,7 +24,7 @@ namespace Hardwarereport
 
             // Only the language and version are used here; the other settings values are read and
             // ignored.
-            HWClassLib.SettingsLoad(out Lan, out typ, out bTitel, out bInhalt, out bXML, out version);
+            HWClassLib.SettingsLoad(out Lan, out typ, out bTitel, out wTitel, out pCID, out version);
 
             TexteZeigen(Lan, version);
 

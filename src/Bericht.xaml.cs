@@ -27,12 +27,12 @@ namespace Hardwarereport
             string Lan = "";
             string typ = "";
             string bTitel = "";
-            string bInhalt = "";
-            string bXML = "";
+            string wTitel = "";
+            string pCID = "";
             string version = "";
             string MyGlobal = "";
 
-            HWClassLib.SettingsLoad(out Lan, out typ, out bTitel, out bInhalt, out bXML, out version);
+            HWClassLib.SettingsLoad(out Lan, out typ, out bTitel, out wTitel, out pCID, out version);
 
             // The type is compared lowercased, and German and English names map to the same stored
             // text, so "Grafik" and "graphics" give the same report.
@@ -96,14 +96,14 @@ namespace Hardwarereport
 
             // The window title is taken from the settings value, not from the report text chosen
             // above.
-            WinTitel = bInhalt;
+            WinTitel = wTitel;
 
 
             // The title is set only after the first render, so until then the window shows the
             // title from the XAML.
             this.ContentRendered += MainWindow_ContentRendered;
 
-            ShowBericht(Lan, typ, bTitel, MyGlobal, bXML, version);
+            ShowBericht(Lan, typ, bTitel, MyGlobal, pCID, version);
 
         } // public Bericht()
 

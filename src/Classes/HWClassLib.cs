@@ -29,13 +29,13 @@ namespace Hardwarereport.Classes
 
         } // public static void SettingsSave(...)
 
-        public static void SettingsLoad(out string Lan, out string typ, out string bTitel, out string bInhalt, out string bXML, out string version)
+        public static void SettingsLoad(out string Lan, out string typ, out string bTitel, out string wTitel, out string pCID, out string version)
         {
             Lan = Properties.Settings.Default.Language;
             typ = Properties.Settings.Default.Typ;
             bTitel = Properties.Settings.Default.BerichtTitel;
-            bInhalt = Properties.Settings.Default.WindowTitel;
-            bXML = Properties.Settings.Default.PCID;
+            wTitel = Properties.Settings.Default.WindowTitel;
+            pCID = Properties.Settings.Default.PCID;
             version = Properties.Settings.Default.Version;
 
         } // public static void SettingsLoad(...)
