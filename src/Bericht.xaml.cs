@@ -101,7 +101,7 @@ namespace Hardwarereport
 
             // The title is set only after the first render, so until then the window shows the
             // title from the XAML.
-            this.ContentRendered += MainWindow_ContentRendered;
+            this.ContentRendered += Bericht_ContentRendered;
 
             ShowBericht(Lan, typ, bTitel, MyGlobal, pCID, version);
 
@@ -110,11 +110,11 @@ namespace Hardwarereport
         //
         // - Fenstertitel setzen
         // --------------------------------------------------
-        private void MainWindow_ContentRendered(object sender, EventArgs e)
+        private void Bericht_ContentRendered(object sender, EventArgs e)
         {
             Title = WinTitel;
 
-        } // MainWindow_ContentRendered(object sender, EventArgs e)
+        } // Bericht_ContentRendered(object sender, EventArgs e)
 
         //
         // - Bericht anzeigen
