@@ -132,7 +132,7 @@ namespace Hardwarereport
             int[] TextBereichEnde;
             string[] theTeilText;
 
-            string keineFortsetzung = "";
+            string fortsetzung = "";
 
 
             theNumOfLines = HWClassLib.GetNumberOfLinesInTextBlock(bInhalt);
@@ -175,17 +175,17 @@ namespace Hardwarereport
                 {
                     // From the second page on, the heading names the previous page, e.g. page 3
                     // shows "Fortsetzung von Seite 2". This text is German in both languages.
-                    keineFortsetzung = " : " + "Fortsetzung von Seite " + hD.ToString();
+                    fortsetzung = " : " + "Fortsetzung von Seite " + hD.ToString();
                 }
                 else
                 {
-                    keineFortsetzung = "";
+                    fortsetzung = "";
                 }
 
                 var documentPage = new FixedPage();
                 // This FixedPage is replaced inside GeneratePage, so the instance created here is
                 // never shown.
-                GeneratePage(documentPage, Lan, bTitel + keineFortsetzung, theTeilText[hD], pCID, version, theActPage, theNumPages);
+                GeneratePage(documentPage, Lan, bTitel + fortsetzung, theTeilText[hD], pCID, version, theActPage, theNumPages);
 
             } // for (int hD = 0; hD < theNumPages; hD++)
 
