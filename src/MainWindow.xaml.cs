@@ -109,7 +109,7 @@ public partial class MainWindow : Window
     // case-insensitively; repeating it only recreates the same file.
     for (int i = 1; i < param.Length; i++)
     {
-      if (param[i].ToString().ToLower() == "log") // Log-Modus
+      if (param[i].ToLower() == "log") // Log-Modus
       {
         Globals.Log = true;
         string lPath = Environment.ExpandEnvironmentVariables("%AppData%") + @"\Hardwarereport";
